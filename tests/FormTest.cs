@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PocketContactsWallet;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PocketContactsWallet.Tests
+{
+	/// <summary>
+	/// Each test runs in an empty working directory, with Global set as login sets it; message boxes
+	/// are answered with Answer by a timer that ticks inside their modal loop.
+	/// </summary>
+	public abstract class FormTest : IDisposable
+	{
+		protected const string Key = "abcdefghijkl";
+		protected DialogResult Answer = DialogResult.OK;
+		readonly string home = Directory.GetCurrentDirectory();
+		readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		readonly Timer answerer = new Timer { Interval = 50 };
+
+		protected FormTest()
+		{
+			Directory.CreateDirectory(dir);
+			Directory.SetCurrentDirectory(dir);
+			Global.Engine = new DataEngine();
+			Global.KEY = Key;
+			answerer.Tick += (s, e) => {
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.DialogResult = Answer;
+			};
+			answerer.Start();
+		}
+
+		public void Dispose()
+		{
+			answerer.Stop();
+			CloseAll();
+			Directory.SetCurrentDirectory(home);
+			Directory.Delete(dir, true);
+		}
+
+		protected static void CloseAll()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+		}
+
+		protected static T Get<T>(object form, string field)
+		{
+			return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
+		/// <summary>Sets the text of the named boxes: name, text, name, text, ...</summary>
+		protected static void Fill(object form, params string[] pairs)
+		{
+			for (int i = 0; i < pairs.Length; i += 2) Get<TextBox>(form, pairs[i]).Text = pairs[i + 1];
+		}
+
+		/// <summary>Raises a control's event the way the control itself does, through its protected On... method.</summary>
+		protected static void Raise(object control, string method, EventArgs e)
+		{
+			control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+		}
+
+		protected static void Press(object form, string button)
+		{
+			Raise(Get<Button>(form, button), "OnClick", EventArgs.Empty);
+		}
+
+		/// <summary>The last visible form of that type, or null.</summary>
+		protected static T Shown<T>() where T : Form
+		{
+			return Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+		}
+
+		/// <summary>A new start: every form closed, login shown, the key typed and OK pressed.</summary>
+		protected static main LogIn(string key)
+		{
+			CloseAll();
+			login lo = new login();
+			lo.Show();
+			Fill(lo, "passwordbox", key);
+			Press(lo, "okbutton");
+			return Shown<main>();
+		}
+	}
+}
