@@ -211,7 +211,7 @@ namespace PocketContactsWallet
 			tdes.IV=IV;
 			byte[] d=Encoding.ASCII.GetBytes(datastr);
 			byte[] cip=tdes.EncryptValue(d);
-			return Encoding.Unicode.GetString(cip,0,Convert.ToInt32(cip.Length));
+			return Convert.ToBase64String(cip);
 		}
 		public string EncryptMD5(string datastr) {
 			MD5CryptoServiceProvider md5= new MD5CryptoServiceProvider();
@@ -226,7 +226,7 @@ namespace PocketContactsWallet
 			byte[] IV =Encoding.Unicode.GetBytes("asde");
 			tdes.Key=key;
 			tdes.IV=IV;
-			byte[] c=Encoding.Unicode.GetBytes(cipherstr);
+			byte[] c=Convert.FromBase64String(cipherstr);
 			byte[] plain=tdes.DecryptValue(c);
 			return Encoding.ASCII.GetString(plain,0,plain.Length);
 		}

@@ -75,15 +75,33 @@ namespace PocketContactsWallet.Tests
 			return Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
 		}
 
-		/// <summary>A new start: every form closed, login shown, the key typed and OK pressed.</summary>
-		protected static main LogIn(string key)
+		/// <summary>The boxes of the add, view and modify forms, in the order of account's fields.</summary>
+		protected static readonly string[] Boxes = { "namebox", "cell1box", "cell2box", "phone1box", "phone2box", "email1box", "email2box", "addressbox", "oibox" };
+
+		/// <summary>Add Item with the first boxes filled in that order, then its Add Item button.</summary>
+		protected static void Add(params string[] values)
+		{
+			AddAccountForm a = new AddAccountForm();
+			a.Show();
+			for (int i = 0; i < values.Length; i++) Fill(a, Boxes[i], values[i]);
+			Press(a, "addbutton");
+		}
+
+		protected static string[] Fields(int id)
+		{
+			account a = Global.Engine.getAccount(id);
+			return new[] { a.getName(), a.getCell1(), a.getCell2(), a.getPhone1(), a.getPhone2(), a.getEmail1(), a.getEmail2(), a.getAddress(), a.getOi() };
+		}
+
+		/// <summary>A new start: every form closed, login shown, the key typed and OK pressed; true when it opened the list.</summary>
+		protected static bool LogIn(string key)
 		{
 			CloseAll();
 			login lo = new login();
 			lo.Show();
 			Fill(lo, "passwordbox", key);
 			Press(lo, "okbutton");
-			return Shown<main>();
+			return Application.OpenForms.OfType<main>().Any();
 		}
 	}
 }

@@ -13,26 +13,30 @@ namespace PocketContactsWallet.Tests
 			Global.Engine.createAccount("Anna", "1", "2", "3", "4", "a@b", "c@d", "Via Roma 1", "x");
 			Global.Engine.createAccount("Bruno", "1", "2", "3", "4", "a@b", "c@d", "Via Roma 2", "x");
 			Global.Engine.deleteAccount(1);
-			AddAccountForm a = new AddAccountForm();
-			a.Show();
-			Fill(a, "namebox", "Carla", "cell1box", "333 123");
-			Press(a, "addbutton");
-			account c = Global.Engine.getAccount(1);
-			Assert.Equal("Carla", c.getName());
-			Assert.Equal("333 123", c.getCell1());
-			Assert.Equal("not set", c.getOi());
+			Add("Carla", "333 123");
+			Assert.Equal(new[] { "Carla", "333 123", "not set", "not set", "not set", "not set", "not set", "not set", "not set" }, Fields(1));
 			Assert.True(File.Exists("PCW.xml"));
 		}
 
 		[Fact]
 		public void AddWithoutNameAddsNothing()
 		{
-			AddAccountForm a = new AddAccountForm();
-			a.Show();
-			Fill(a, "cell1box", "333 123");
-			Press(a, "addbutton");
+			Add("", "333 123");
 			Assert.Empty(Global.Engine.getAllAccounts());
 			Assert.False(File.Exists("PCW.xml"));
+		}
+
+		[Fact]
+		public void ContactsLoadAgainOnNextStart()
+		{
+			string[] anna = { "Anna Neri", "+39 333-1", "347/22", "06 1234", "(02) 55", "anna@neri.it", "a_n@x.org", "Via Po, 7 - 00100 Roma #2", "ok! 50%" };
+			string[] bruno = { "Bruno", "1", "2", "3", "4", "b@c.de", "not set", "Piazza 1", "x" };
+			Global.Engine.SaveMD5(Key);
+			Add(anna);
+			Add(bruno);
+			Assert.True(LogIn(Key));
+			Assert.Equal(anna, Fields(1));
+			Assert.Equal(bruno, Fields(2));
 		}
 	}
 }

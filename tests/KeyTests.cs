@@ -15,7 +15,7 @@ namespace PocketContactsWallet.Tests
 			Press(k, "setkeybutton");
 			Assert.True(File.Exists("PCWData.dat"));
 			Assert.NotNull(Shown<login>());
-			Assert.NotNull(LogIn(Key));
+			Assert.True(LogIn(Key));
 		}
 
 		[Fact]
@@ -34,9 +34,40 @@ namespace PocketContactsWallet.Tests
 		public void LoginOpensListOnlyForTheKey()
 		{
 			Global.Engine.SaveMD5(Key);
-			Assert.Null(LogIn("abcdefghijkm"));
-			Assert.Null(LogIn("abcdef"));
-			Assert.NotNull(LogIn(Key));
+			Assert.False(LogIn("abcdefghijkm"));
+			Assert.False(LogIn("abcdef"));
+			Assert.True(LogIn(Key));
+		}
+
+		[Fact]
+		public void ChangeKeySavesDataUnderNewKey()
+		{
+			Global.Engine.SaveMD5(Key);
+			Add("Anna", "333 123");
+			change_key ck = new change_key();
+			ck.Show();
+			Fill(ck, "oldkeybox", Key, "newkeybox", "zyxwvutsrq98");
+			Press(ck, "button1");
+			Assert.False(LogIn(Key));
+			Assert.True(LogIn("zyxwvutsrq98"));
+			Assert.Equal("333 123", Fields(1)[1]);
+		}
+
+		[Fact]
+		public void ChangeKeyRefusesWrongOldKeyOrShortNewKey()
+		{
+			Global.Engine.SaveMD5(Key);
+			Add("Anna");
+			string md5 = File.ReadAllText("PCWData.dat"), xml = File.ReadAllText("PCW.xml");
+			change_key ck = new change_key();
+			ck.Show();
+			Fill(ck, "oldkeybox", "abcdefghijkm", "newkeybox", "zyxwvutsrq98");
+			Press(ck, "button1");
+			Fill(ck, "oldkeybox", Key, "newkeybox", "zyxw");
+			Press(ck, "button1");
+			Assert.Equal(md5, File.ReadAllText("PCWData.dat"));
+			Assert.Equal(xml, File.ReadAllText("PCW.xml"));
+			Assert.True(LogIn(Key));
 		}
 	}
 }
