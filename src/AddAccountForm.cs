@@ -250,6 +250,7 @@ namespace PocketContactsWallet
 			this.button1.Location = new System.Drawing.Point(160, 232);
 			this.button1.Size = new System.Drawing.Size(72, 24);
 			this.button1.Text = "Close";
+			this.button1.Click += new System.EventHandler(this.button1_Click);
 			// 
 			// addbutton
 			// 
@@ -294,6 +295,13 @@ namespace PocketContactsWallet
 			}
 			else MessageBox.Show("Insert Name!");
 			
+		}
+
+		private void button1_Click(object sender, System.EventArgs e)
+		{
+			main m = new main();
+			m.Show();
+			this.Hide();
 		}
 	}
 }

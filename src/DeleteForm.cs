@@ -59,7 +59,7 @@ namespace PocketContactsWallet
 			this.treeview.ShowPlusMinus = false;
 			this.treeview.ShowRootLines = false;
 			this.treeview.Size = new System.Drawing.Size(224, 224);
-			this.treeview.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeview_AfterSelect);
+			this.treeview.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeview_NodeMouseClick);
 			// 
 			// label1
 			// 
@@ -137,7 +137,7 @@ namespace PocketContactsWallet
 
 		}
 
-		private void treeview_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		private void treeview_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
 		{
 			DialogResult result =MessageBox.Show("Delete this account?", "Del account", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 			if (result==DialogResult.Yes) {

@@ -59,7 +59,7 @@ namespace PocketContactsWallet
 			this.treeview.ShowPlusMinus = false;
 			this.treeview.ShowRootLines = false;
 			this.treeview.Size = new System.Drawing.Size(224, 216);
-			this.treeview.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeview_AfterSelect);
+			this.treeview.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeview_NodeMouseClick);
 			// 
 			// label1
 			// 
@@ -139,7 +139,7 @@ namespace PocketContactsWallet
 
 		}
 
-		private void treeview_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+		private void treeview_NodeMouseClick(object sender, System.Windows.Forms.TreeNodeMouseClickEventArgs e)
 		{
 			string nome = e.Node.Text;
 			string[] nomespl=nome.Split(',');

@@ -69,6 +69,13 @@ namespace PocketContactsWallet.Tests
 			Raise(Get<Button>(form, button), "OnClick", EventArgs.Empty);
 		}
 
+		/// <summary>A click on the list's node at that index, raised as the TreeView raises it.</summary>
+		protected static void ClickNode(Form form, int index)
+		{
+			TreeView tree = Get<TreeView>(form, "treeview");
+			Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes[index], MouseButtons.Left, 1, 0, 0));
+		}
+
 		/// <summary>The last visible form of that type, or null.</summary>
 		protected static T Shown<T>() where T : Form
 		{
