@@ -209,9 +209,12 @@ namespace PocketContactsWallet
 			byte[] IV =Encoding.Unicode.GetBytes("asde");
 			tdes.Key=key;
 			tdes.IV=IV;
-			byte[] d=Encoding.ASCII.GetBytes(datastr);
+			byte[] d=Encoding.UTF8.GetBytes(datastr);
 			byte[] cip=tdes.EncryptValue(d);
 			return Convert.ToBase64String(cip);
+		}
+		public bool IsWeakKey(string key) {
+			return System.Security.Cryptography.TripleDES.IsWeakKey(Encoding.Unicode.GetBytes(key));
 		}
 		public string EncryptMD5(string datastr) {
 			MD5CryptoServiceProvider md5= new MD5CryptoServiceProvider();
@@ -228,7 +231,7 @@ namespace PocketContactsWallet
 			tdes.IV=IV;
 			byte[] c=Convert.FromBase64String(cipherstr);
 			byte[] plain=tdes.DecryptValue(c);
-			return Encoding.ASCII.GetString(plain,0,plain.Length);
+			return Encoding.UTF8.GetString(plain,0,plain.Length);
 		}
 		public void SaveMD5(string datastr) {
 			string res=EncryptMD5(datastr);
@@ -241,10 +244,11 @@ namespace PocketContactsWallet
 		public string LoadMD5() {
 			FileStream codes= new FileStream(filemd5,FileMode.Open,FileAccess.Read);
 			StreamReader readcode= new StreamReader(codes);
-			string s=readcode.ReadLine();
+			// The whole file less SaveMD5's line end: the MD5 as text may itself hold line breaks.
+			string s=readcode.ReadToEnd();
 			readcode.Close();
 			codes.Close();
-			return s;
+			return s.Remove(s.Length-Environment.NewLine.Length);
 		}
 
 		public bool verifyMD5File() {

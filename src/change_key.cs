@@ -194,7 +194,7 @@ namespace PocketContactsWallet
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
-			if(oldkeybox.Text == Global.KEY && newkeybox.Text.Length == 12) 
+			if(oldkeybox.Text == Global.KEY && newkeybox.Text.Length == 12 && !Global.Engine.IsWeakKey(newkeybox.Text)) 
 			{
 				Global.KEY = newkeybox.Text;
 				Global.Engine.SaveMD5(newkeybox.Text);

@@ -103,7 +103,7 @@ namespace PocketContactsWallet
 
 		private void setkeybutton_Click(object sender, System.EventArgs e)
 		{
-			if ((key1box.Text==key2box.Text)&&(key1box.Text.Length==12)) {
+			if ((key1box.Text==key2box.Text)&&(key1box.Text.Length==12)&&!Global.Engine.IsWeakKey(key1box.Text)) {
 				Global.Engine.SaveMD5(key1box.Text);
 				login lo= new login();
 				lo.Show();

@@ -127,14 +127,17 @@ namespace PocketContactsWallet
 			ArrayList itemList = Global.Engine.getAllAccounts();
 			Hashtable table = new Hashtable();
 			foreach (account i in itemList) {
-				table[i.getName()]=i.getID();
+				if (!table.ContainsKey(i.getName())) table[i.getName()]=new ArrayList();
+				((ArrayList) table[i.getName()]).Add(i.getID());
 			}
 			ArrayList itemsort = new ArrayList(table.Keys);
 			itemsort.Sort();
 			foreach(string s in itemsort) {
-				string nome=s+", "+table[s];
-				TreeNode node= new TreeNode(nome);
-				treeview.Nodes.Add(node);
+				foreach(int id in (ArrayList) table[s]) {
+					string nome=s+", "+id;
+					TreeNode node= new TreeNode(nome);
+					treeview.Nodes.Add(node);
+				}
 			}
 
 		}

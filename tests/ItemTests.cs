@@ -47,7 +47,7 @@ namespace PocketContactsWallet.Tests
 		[Fact]
 		public void ContactsLoadAgainOnNextStart()
 		{
-			string[] anna = { "Anna Neri", "+39 333-1", "347/22", "06 1234", "(02) 55", "anna@neri.it", "a_n@x.org", "Via Po, 7 - 00100 Roma #2", "ok! 50%" };
+			string[] anna = { "Anna Neri", "+39 333-1", "347/22", "06 1234", "(02) 55", "anna@neri.it", "a_n@x.org", "Via Po, 7 - 00100 Città #2", "ok! 50%" };
 			string[] bruno = { "Bruno", "1", "2", "3", "4", "b@c.de", "not set", "Piazza 1", "x" };
 			Global.Engine.SaveMD5(Key);
 			Add(anna);
@@ -62,11 +62,14 @@ namespace PocketContactsWallet.Tests
 		{
 			Create("Bruno");
 			Create("Anna");
+			Create("Anna");
 			main m = new main();
 			m.Show();
-			Assert.Equal(new[] { "Anna, 2", "Bruno, 1" }, Get<TreeView>(m, "treeview").Nodes.Cast<TreeNode>().Select(n => n.Text));
+			string[] nodes = Get<TreeView>(m, "treeview").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+			Assert.Equal(new[] { "Anna, 2", "Anna, 3", "Bruno, 1" }, nodes.OrderBy(t => t));
+			Assert.Equal("Bruno, 1", nodes[2]);
 			Assert.Null(Shown<view_account>());
-			ClickNode(m, 1);
+			ClickNode(m, 2);
 			view_account v = Shown<view_account>();
 			Assert.Equal(Fields(1), Boxes.Select(b => Get<TextBox>(v, b).Text));
 			Assert.False(m.Visible);
@@ -94,11 +97,12 @@ namespace PocketContactsWallet.Tests
 		public void DeleteOnlyTheClickedItemAfterYes()
 		{
 			Create("Anna");
-			Create("Bruno");
+			Create("Anna");
 			Answer = DialogResult.Yes;
 			DeleteForm d = new DeleteForm();
 			d.Show();
 			Assert.Equal(2, Global.Engine.getAllAccounts().Count);
+			int id = int.Parse(Get<TreeView>(d, "treeview").Nodes[1].Text.Split(' ')[1]);
 			Answer = DialogResult.No;
 			ClickNode(d, 1);
 			Assert.Equal(2, Global.Engine.getAllAccounts().Count);
@@ -106,8 +110,8 @@ namespace PocketContactsWallet.Tests
 			ClickNode(d, 1);
 			Global.Engine = new DataEngine();
 			Global.Engine.LoadAccounts();
-			Assert.False(Global.Engine.ExistAccount(2));
-			Assert.True(Global.Engine.ExistAccount(1));
+			Assert.False(Global.Engine.ExistAccount(id));
+			Assert.True(Global.Engine.ExistAccount(3 - id));
 		}
 	}
 }

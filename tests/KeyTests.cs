@@ -19,13 +19,15 @@ namespace PocketContactsWallet.Tests
 		}
 
 		[Fact]
-		public void KeysetRefusesDifferentOrShortKeys()
+		public void KeysetRefusesDifferentShortOrWeakKeys()
 		{
 			keyset k = new keyset();
 			k.Show();
 			Fill(k, "key1box", Key, "key2box", "abcdefghijkm");
 			Press(k, "setkeybutton");
 			Fill(k, "key1box", "abcdef", "key2box", "abcdef");
+			Press(k, "setkeybutton");
+			Fill(k, "key1box", "abcdabcd1234", "key2box", "abcdabcd1234");
 			Press(k, "setkeybutton");
 			Assert.False(File.Exists("PCWData.dat"));
 		}
@@ -37,6 +39,9 @@ namespace PocketContactsWallet.Tests
 			Assert.False(LogIn("abcdefghijkm"));
 			Assert.False(LogIn("abcdef"));
 			Assert.True(LogIn(Key));
+			// A key whose MD5, read as text, holds a line feed.
+			Global.Engine.SaveMD5("contacts1701");
+			Assert.True(LogIn("contacts1701"));
 		}
 
 		[Fact]
@@ -54,7 +59,7 @@ namespace PocketContactsWallet.Tests
 		}
 
 		[Fact]
-		public void ChangeKeyRefusesWrongOldKeyOrShortNewKey()
+		public void ChangeKeyRefusesWrongOldKeyOrShortOrWeakNewKey()
 		{
 			Global.Engine.SaveMD5(Key);
 			Add("Anna");
@@ -64,6 +69,8 @@ namespace PocketContactsWallet.Tests
 			Fill(ck, "oldkeybox", "abcdefghijkm", "newkeybox", "zyxwvutsrq98");
 			Press(ck, "button1");
 			Fill(ck, "oldkeybox", Key, "newkeybox", "zyxw");
+			Press(ck, "button1");
+			Fill(ck, "oldkeybox", Key, "newkeybox", "abcdabcd1234");
 			Press(ck, "button1");
 			Assert.Equal(md5, File.ReadAllText("PCWData.dat"));
 			Assert.Equal(xml, File.ReadAllText("PCW.xml"));
