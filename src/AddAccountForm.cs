@@ -291,7 +291,7 @@ namespace PocketContactsWallet
 				Global.Engine.SaveAccounts();
 				main x = new main();
 				x.Show();
-				this.Hide();
+				this.Close();
 			}
 			else MessageBox.Show("Insert Name!");
 			
@@ -301,7 +301,7 @@ namespace PocketContactsWallet
 		{
 			main m = new main();
 			m.Show();
-			this.Hide();
+			this.Close();
 		}
 	}
 }

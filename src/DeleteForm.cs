@@ -155,7 +155,7 @@ namespace PocketContactsWallet
 				MessageBox.Show("Account DELETED!");
 				main m= new main();
 				m.Show();
-				this.Hide();
+				this.Close();
 			}
 			else MessageBox.Show("Account NOT DELETED!");
 
@@ -170,28 +170,28 @@ namespace PocketContactsWallet
 		{
 			change_key ck= new change_key();
 			ck.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void del_item_Click(object sender, System.EventArgs e)
 		{
 			DeleteForm d= new DeleteForm();
 			d.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void item_list_Click(object sender, System.EventArgs e)
 		{
 			main m= new main();
 			m.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void add_item_Click(object sender, System.EventArgs e)
 		{
 			AddAccountForm a= new AddAccountForm();
 			a.Show();
-			this.Hide();
+			this.Close();
 		}
 
 	}

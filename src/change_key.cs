@@ -168,28 +168,28 @@ namespace PocketContactsWallet
 		{
 			change_key x = new change_key();
 			x.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void del_item_Click(object sender, System.EventArgs e)
 		{
 			DeleteForm x = new DeleteForm();
 			x.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void item_list_Click(object sender, System.EventArgs e)
 		{
 			main x = new main();
 			x.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void add_item_Click(object sender, System.EventArgs e)
 		{
 			AddAccountForm x = new AddAccountForm();
 			x.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)

@@ -153,7 +153,7 @@ namespace PocketContactsWallet
 				
 			view_account va=new view_account(id);
 			va.Show();
-			this.Hide();
+			this.Close();
 
 		}
 
@@ -161,28 +161,28 @@ namespace PocketContactsWallet
 		{
 			change_key ck= new change_key();
 			ck.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void del_item_Click(object sender, System.EventArgs e)
 		{
 			DeleteForm d= new DeleteForm();
 			d.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void item_list_Click(object sender, System.EventArgs e)
 		{
 			main m= new main();
 			m.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void add_item_Click(object sender, System.EventArgs e)
 		{
 			AddAccountForm a= new AddAccountForm();
 			a.Show();
-			this.Hide();
+			this.Close();
 		}
 
 	}

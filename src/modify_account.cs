@@ -313,10 +313,10 @@ namespace PocketContactsWallet {
 				Global.Engine.modifyAccount(id, namebox.Text, cell1box.Text, cell2box.Text, phone1box.Text, phone2box.Text, email1box.Text, email2box.Text, addressbox.Text, oibox.Text);
 				Global.Engine.SaveAccounts();
 				
-				// A new main list is shown and this form is hidden, not closed.
+				// A new main list is shown and this form is closed.
 				main m = new main();
 				m.Show();
-				this.Hide();
+				this.Close();
 			}
 			else
 				MessageBox.Show("Insert Name!");
@@ -327,7 +327,7 @@ namespace PocketContactsWallet {
 		{
 			main m = new main();
 			m.Show();
-			this.Hide();
+			this.Close();
 		}
 	}
 }

@@ -308,18 +308,17 @@ namespace PocketContactsWallet {
 		{
 			main m = new main();
 			m.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		/// <summary>
-		/// This view is hidden and never reshown: after Save or Close the edit screen opens a new
-		/// main list.
+		/// This view is closed: after Save or Close the edit screen opens a new main list.
 		/// </summary>
 		private void modifybutton_Click(object sender, System.EventArgs e)
 		{
 			modify_account ma = new modify_account(idaccount);
 			ma.Show();
-			this.Hide();
+			this.Close();
 		}
 
 		private void view_account_Load(object sender, System.EventArgs e)
