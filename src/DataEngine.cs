@@ -174,8 +174,7 @@ namespace PocketContactsWallet
 			}
 		}
 		public account getAccount(int id) {
-			account i=(account) items[id];
-			return i;
+			return (account) items[id];
 		}
 		public bool ExistAccount(int id) {
 			return items.ContainsKey(id);
@@ -220,7 +219,7 @@ namespace PocketContactsWallet
 			MD5CryptoServiceProvider md5= new MD5CryptoServiceProvider();
 			byte[] d=Encoding.ASCII.GetBytes(datastr);
 			byte[] res= md5.ComputeHash(d);
-			return Encoding.Unicode.GetString(res,0,Convert.ToInt32(res.Length));
+			return Encoding.Unicode.GetString(res,0,res.Length);
 		}
 		public string Decrypt3DES(string cipherstr) {
 
